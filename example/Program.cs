@@ -34,32 +34,20 @@ static class program
 		host.game();
 		host.frames(1);
 		Console.WriteLine($"the crowd plays {GameObject.Find("crowd").GetComponent<AudioSource>().clip.name}");
-		var hoop = GameObject.Find("hoop");
-		var tags = new[] { "Finish", "target", "star", "manquine", "miss", "shont" };
-		var outcomes = new[] { "hoop", "hoop on the target", "hoop on the star", "mannequin hit", "miss", "a ball falls to shont" };
-		for (int o = 0; o < tags.Length; o++) {
-			var at = GameObject.FindGameObjectWithTag(tags[o]);
-			if (tags[o] == "shont") {
-				host.run(() => host.ball() != null);
-				Host.Frame();
-				host.touch(host.ball(), "shont");
-			} else {
-				var shot = host.shoot();
-				Console.Write($"ball shot with velocity {shot.GetComponent<Rigidbody2D>().velocity}; ");
-				shot.transform.position = at.transform.position;
-				Host.Frame();
-				shot.SendMessage("OnTriggerEnter2D", (o == 1 || o == 2 ? hoop : at).GetComponent<Collider2D>());
-			}
-			Host.Frame();
-			if (Application.loadedLevel != 2) {
-				Console.WriteLine($"{outcomes[o]}: no chances left");
-				break;
-			}
+		var outcomes = new[] {
+			("hoop", "Finish", "hoop"), ("hoop on the target", "target", "hoop"), ("hoop on the star", "star", "hoop"),
+			("mannequin hit", "manquine", "manquine"), ("miss", "miss", "miss") };
+		foreach (var (outcome, tag, by) in outcomes) {
+			host.shot_at(tag, by);
 			var hearts = Enumerable.Range(1, 3).Count(i => GameObject.Find("heart" + i).GetComponent<Image>().color.a > 0);
-			Console.WriteLine($"{outcomes[o]}: score {text("manager")}, hearts {hearts}, money {PlayerPrefs.GetInt("money")}, " +
-				$"hoop sound {hoop.GetComponent<AudioSource>().isPlaying}, mannequin sound {GameObject.Find("manquine").GetComponent<AudioSource>().isPlaying}, " +
-				$"mannequin at x {GameObject.Find("manquine").transform.position.x:0.00}");
+			Console.WriteLine($"{outcome}: score {text("manager")}, hearts {hearts}, money {PlayerPrefs.GetInt("money")}, " +
+				$"hoop sound {GameObject.Find("hoop").GetComponent<AudioSource>().isPlaying}, " +
+				$"mannequin sound {GameObject.Find("manquine").GetComponent<AudioSource>().isPlaying}");
 		}
+		host.run(() => host.ball() != null);
+		host.touch(host.ball(), "shont");
+		Console.WriteLine($"a ball falls to shont: chances {manager.chances}");
+		host.run(() => Application.loadedLevel == 1);
 		menu();
 	}
 }

@@ -66,24 +66,10 @@ public static class host
 		foreach (var t in new[] { "miss", "shont" })
 			make(t, t).AddComponent<Collider2D>();
 
-		var shot = prefab("ball_shot");
-		var bs = shot.AddComponent<ball_script>();
-		bs.one = prefab("+1");
-		bs.one.AddComponent<one_behave>();
-		bs.two = prefab("+2");
-		bs.two.AddComponent<one_behave>();
-		shot.AddComponent<Rigidbody2D>();
-		shot.AddComponent<CircleCollider2D>();
-		shot.AddComponent<SpriteRenderer>();
 		var s = add<spawner>("spawner");
 		s.transform.position = new Vector3(0.5f, -1.8f);
-		s.ball = new GameObject[2];
-		for (int i = 0; i < 2; i++) {
-			s.ball[i] = prefab("ball" + i);
-			s.ball[i].AddComponent<ball_bahave>().shot_ball = shot;
-			s.ball[i].AddComponent<Rigidbody2D>();
-			s.ball[i].AddComponent<Animator>();
-		}
+		var shot = shot_prefab();
+		s.ball = new[] { ball_prefab("ball0", shot), ball_prefab("ball1", shot) };
 
 		var tm = add<target_manager>("target_manager");
 		tm.minx = -2; tm.maxx = -1; tm.miny = 2; tm.maxy = 3;
@@ -110,6 +96,29 @@ public static class host
 		crowd.gameObject.AddComponent<AudioSource>();
 	}
 
+	public static GameObject shot_prefab()
+	{
+		var shot = prefab("ball_shot");
+		var bs = shot.AddComponent<ball_script>();
+		bs.one = prefab("+1");
+		bs.one.AddComponent<one_behave>();
+		bs.two = prefab("+2");
+		bs.two.AddComponent<one_behave>();
+		shot.AddComponent<Rigidbody2D>();
+		shot.AddComponent<CircleCollider2D>();
+		shot.AddComponent<SpriteRenderer>();
+		return shot;
+	}
+
+	public static GameObject ball_prefab(string name, GameObject shot)
+	{
+		var b = prefab(name);
+		b.AddComponent<ball_bahave>().shot_ball = shot;
+		b.AddComponent<Rigidbody2D>();
+		b.AddComponent<Animator>();
+		return b;
+	}
+
 	// Takes the next ball, once started, into the shooting area, presses and releases over it; returns the shot ball once its
 	// collider is on.
 	public static GameObject shoot()
@@ -126,6 +135,17 @@ public static class host
 		var shot = GameObject.Find("ball_shot(Clone)");
 		Host.Frame();
 		run(() => shot.GetComponent<CircleCollider2D>().enabled);
+		return shot;
+	}
+
+	// Shoots, moves the shot ball onto the object tagged tag, as physics would, and delivers its trigger with by.
+	public static GameObject shot_at(string tag, string by)
+	{
+		var shot = shoot();
+		shot.transform.position = GameObject.FindGameObjectWithTag(tag).transform.position;
+		Host.Frame();
+		touch(shot, by);
+		Host.Frame();
 		return shot;
 	}
 
