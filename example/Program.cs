@@ -40,7 +40,7 @@ static class program
 		foreach (var (outcome, tag, by) in outcomes) {
 			host.shot_at(tag, by);
 			var hearts = Enumerable.Range(1, 3).Count(i => GameObject.Find("heart" + i).GetComponent<Image>().color.a > 0);
-			Console.WriteLine($"{outcome}: score {text("manager")}, hearts {hearts}, money {PlayerPrefs.GetInt("money")}, " +
+			Console.WriteLine($"{outcome}: score {text("manager")}, chances {manager.chances}, hearts {hearts}, money {PlayerPrefs.GetInt("money")}, " +
 				$"hoop sound {GameObject.Find("hoop").GetComponent<AudioSource>().isPlaying}, " +
 				$"mannequin sound {GameObject.Find("manquine").GetComponent<AudioSource>().isPlaying}");
 		}

@@ -51,12 +51,14 @@ public static class host
 
 	public static void game()
 	{
-		make("camera", "MainCamera", 0, 0).AddComponent<Camera>();
-		add<manager>("manager").txt = GameObject.Find("manager").AddComponent<Text>();
-		for (int i = 1; i <= 3; i++)
-			add<chances>("heart" + i).gameObject.AddComponent<Image>();
-		for (int i = 1; i <= 3; i++)
-			GameObject.Find("heart" + i).GetComponent<chances>().ind = i;
+		make("camera", "MainCamera").AddComponent<Camera>();
+		var mg = add<manager>("manager");
+		mg.txt = mg.gameObject.AddComponent<Text>();
+		for (int i = 1; i <= 3; i++) {
+			var h = add<chances>("heart" + i);
+			h.ind = i;
+			h.gameObject.AddComponent<Image>();
+		}
 		add<touch>("touch").hachoud = make("hachoud", "Player", 0, -2.5f);
 		GameObject.Find("hachoud").AddComponent<Animator>();
 		make("shooting_area", "Untagged", 0, -2).AddComponent<Collider2D>();
@@ -119,8 +121,8 @@ public static class host
 		return b;
 	}
 
-	// Takes the next ball, once started, into the shooting area, presses and releases over it; returns the shot ball once its
-	// collider is on.
+	// Takes the next ball, once started, into the shooting area, presses and releases over it; returns the shot ball
+	// once its collider is on.
 	public static GameObject shoot()
 	{
 		run(() => GameObject.Find("ball_shot(Clone)") == null && ball() != null);
