@@ -28,7 +28,7 @@ namespace UnityEngine
 		{
 			var d = target - current;
 			var m = d.magnitude;
-			return m <= maxDistanceDelta || m == 0 ? target : current + d * (maxDistanceDelta / m);
+			return m <= maxDistanceDelta ? target : current + d * (maxDistanceDelta / m);
 		}
 	}
 
