@@ -121,6 +121,15 @@ public static class host
 		return b;
 	}
 
+	// Presses and releases the finger at a screen position, a frame each.
+	public static void tap(Vector3 at)
+	{
+		Host.Press(at);
+		Host.Frame();
+		Host.Release(at);
+		Host.Frame();
+	}
+
 	// Takes the next ball, once started, into the shooting area, presses and releases over it; returns the shot ball
 	// once its collider is on.
 	public static GameObject shoot()
@@ -130,10 +139,7 @@ public static class host
 		Host.Frame();
 		touch(b, "shooting_area");
 		var at = new Vector3(240 + 80 * b.transform.position.x, 100);
-		Host.Press(at);
-		Host.Frame();
-		Host.Release(at);
-		Host.Frame();
+		tap(at);
 		var shot = GameObject.Find("ball_shot(Clone)");
 		Host.Frame();
 		run(() => shot.GetComponent<CircleCollider2D>().enabled);

@@ -143,16 +143,10 @@ public class jobs
 		host.run(() => host.ball() != null);
 		Host.Frame();
 		var at = new Vector3(240, 100);
-		Host.Press(at);
-		Host.Frame();
-		Host.Release(at);
-		Host.Frame();
+		host.tap(at);
 		Assert.Null(GameObject.Find("ball_shot(Clone)"));
 		host.touch(host.ball(), "shooting_area");
-		Host.Press(at);
-		Host.Frame();
-		Host.Release(at);
-		Host.Frame();
+		host.tap(at);
 		var player = GameObject.Find("hachoud");
 		Assert.True(player.GetComponent<Animator>().GetBool("shoot"));
 		Assert.True(player.transform.position == new Vector3(0, -2.5f));
