@@ -19,8 +19,8 @@ public class ball_script : MonoBehaviour
 	bool done;
 	float tran;
 	
-	Vector3 def;
-	Vector3 def2;
+	Vector3 star_distance;
+	Vector3 target_distance;
 
 	public GameObject one;
 	public GameObject two;
@@ -86,10 +86,10 @@ public class ball_script : MonoBehaviour
 		if (Time.timeSinceLevelLoad - tii > 4)
 			Destroy(gameObject);
 		if(target_manager.spawn==false&&Application.loadedLevelName=="game")
-		def2=transform.position-GameObject.FindGameObjectWithTag("target").transform.position;
+		target_distance=transform.position-GameObject.FindGameObjectWithTag("target").transform.position;
 
 		if(star_manager.spawn==false&&Application.loadedLevelName=="game")
-		def=transform.position-GameObject.FindGameObjectWithTag("star").transform.position;
+		star_distance=transform.position-GameObject.FindGameObjectWithTag("star").transform.position;
 
 		if(Time.timeSinceLevelLoad-ti>0.45f)
 		coll.enabled=true;
@@ -113,7 +113,7 @@ public class ball_script : MonoBehaviour
 			done=true;
 
 			
-			if(def2.magnitude<=0.5f&&Application.loadedLevelName=="game")
+			if(target_distance.magnitude<=0.5f&&Application.loadedLevelName=="game")
 		    {	
 				Instantiate(two,transform.position,transform.rotation);
 				target_manager.spawn=true;
@@ -121,7 +121,7 @@ public class ball_script : MonoBehaviour
 				manager.score+=2;
 			}
 			
-			if(def2.magnitude>0.5f&&Application.loadedLevelName=="game")
+			if(target_distance.magnitude>0.5f&&Application.loadedLevelName=="game")
 		    {
 				manager.score++;
 			Instantiate(one,transform.position,one.transform.rotation);
@@ -130,7 +130,7 @@ public class ball_script : MonoBehaviour
 			GetComponent<SpriteRenderer>().sortingOrder=-3;
 			col.transform.GetComponent<AudioSource>().Play();
 			
-			if(def.magnitude<=0.5f&&Application.loadedLevelName=="game")
+			if(star_distance.magnitude<=0.5f&&Application.loadedLevelName=="game")
 		    
 				GameObject.FindGameObjectWithTag("star").GetComponent<star_behave>().add=true;
 				
