@@ -8,7 +8,7 @@ using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
-// One test a job of ../shared/jobs.md, through the scripts as the example's host joins them.
+// One test for each job the scripts offer, through the scripts as the example's host joins them.
 public class jobs
 {
 	public jobs()
